@@ -6,7 +6,7 @@ using UnityEngine;
 
 /// <summary>
 /// The start: builds one GameObject for each script of the game, Save1 first so that its Awake
-/// loads the statics before any Start, then reads typed commands and presses the buttons.
+/// loads the statics before any Start, and runs the first frame; Main then reads typed commands.
 /// </summary>
 public class Player
 {
@@ -66,7 +66,8 @@ public class Player
             }
             else if (words.Length == 1 && words[0].Split('.').Length == 2)
             {
-                Press(engine, words[0].Split('.')[0], words[0].Split('.')[1]);
+                string[] button = words[0].Split('.');
+                Press(engine, button[0], button[1]);
             }
             else
             {

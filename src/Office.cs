@@ -780,6 +780,17 @@ public class Office : MonoBehaviour
                 ProfitText3.text = "$" + (int)(profit3 * xProfit[2]) / 1000 + "K";
             }
         }
+        if (profit3 * xProfit[2] >= 1000000 && profit3 * xProfit[2] < 1000000000) // если (прибыль работника) больше 1 000 000 но меньше 1 000 000 000
+        {
+            if ((int)(profit3 * xProfit[2]) / 100000 % 10 > 0) // если (сисла после 1 000 000) больше 0
+            {
+                ProfitText3.text = "$" + (int)(profit3 * xProfit[2]) / 1000000 + "." + (int)(profit3 * xProfit[2]) / 100000 % 10 + "M"; // показывать (сколько миллионов) и до запятой (сколько сотен тысяч) и показать M
+            }
+            else
+            {
+                ProfitText3.text = "$" + (int)(profit3 * xProfit[2]) / 1000000 + "M";
+            }
+        }
         if (lvl3 == 49)
         {
             PriceText3.text = "max";

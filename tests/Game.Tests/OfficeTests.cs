@@ -170,11 +170,14 @@ public class OfficeTests
         office.BuyUpgradeChance();
         office.BuyUpgradeProfitR();
         office.BuyUpgradeChanceR();
+        Office.profit3 = 600000;
+        Office.UpgradesProfit[2] = 125;
         game.Frame(0);
         Assert.Equal(97000000, Home.score);
         Assert.Equal(new[] { 125, 50, 25 }, new[] { Office.UpgradesProfit[0], Office.UpgradesSale[0], Office.UpgradesChance[0] });
         Assert.Equal("max", office.PriceUpgrades2Text.text);
         Assert.Equal("$22", office.ProfitText1.text);
         Assert.Equal("$15", office.PriceText1.text);
+        Assert.Equal("$1.3M", office.ProfitText3.text);
     }
 }

@@ -72,8 +72,8 @@ public class CarShop : MonoBehaviour
     {
         for (int i = 0; i < 7; i++)
         {
-            // An owned car that is still affordable gets its buy button back here; the Car check
-            // below only hides the block, not the button.
+            // An affordable car gets its buy button here; the Car check below hides it again, with
+            // the block, once the car is owned.
             if (Home.score >= PriceCar[i])
             {
                 BuyCar[i].SetActive(true);
@@ -84,6 +84,7 @@ public class CarShop : MonoBehaviour
             if (Car[i] == 1)
             {
                 Block[i].SetActive(false);
+                BuyCar[i].SetActive(false);
             }
             // Only unowned, unaffordable cars are locked; the two conditions together are the
             // exact opposite of the first branch for unowned cars.
@@ -143,14 +144,14 @@ public class CarShop : MonoBehaviour
     }
 
     /// <summary>
-    /// Each BuyN charges the price, shows the car on the main screen and sets the owned flag; BuyN
-    /// uses index N-1.
+    /// Each BuyN charges the price of a car not yet owned, shows it on the main screen and sets the
+    /// owned flag; BuyN uses index N-1.
     /// </summary>
     public void Buy1()
     {
         // The balance check repeats here because the button state from Update can lag one frame
         // behind a spend.
-        if (Home.score >= PriceCar[0])
+        if (Home.score >= PriceCar[0] && Car[0] == 0)
         {
             Home.score = Home.score - PriceCar[0];
             CarOnMain = 0;
@@ -166,7 +167,7 @@ public class CarShop : MonoBehaviour
 
         public void Buy2()
     {
-        if (Home.score >= PriceCar[1])
+        if (Home.score >= PriceCar[1] && Car[1] == 0)
         {
             Home.score = Home.score - PriceCar[1];
             CarOnMain = 1;
@@ -181,7 +182,7 @@ public class CarShop : MonoBehaviour
 
         public void Buy3()
         {
-            if (Home.score >= PriceCar[2])
+            if (Home.score >= PriceCar[2] && Car[2] == 0)
             {
                 Home.score = Home.score - PriceCar[2];
                 CarOnMain = 2;
@@ -196,7 +197,7 @@ public class CarShop : MonoBehaviour
 
         public void Buy4()
         {
-            if (Home.score >= PriceCar[3])
+            if (Home.score >= PriceCar[3] && Car[3] == 0)
             {
                 Home.score = Home.score - PriceCar[3];
                 CarOnMain = 3;
@@ -211,7 +212,7 @@ public class CarShop : MonoBehaviour
 
         public void Buy5()
         {
-            if (Home.score >= PriceCar[4])
+            if (Home.score >= PriceCar[4] && Car[4] == 0)
             {
                 Home.score = Home.score - PriceCar[4];
                 CarOnMain = 4;
@@ -226,7 +227,7 @@ public class CarShop : MonoBehaviour
 
         public void Buy6()
         {
-            if (Home.score >= PriceCar[5])
+            if (Home.score >= PriceCar[5] && Car[5] == 0)
             {
                 Home.score = Home.score - PriceCar[5];
                 CarOnMain = 5;
@@ -241,7 +242,7 @@ public class CarShop : MonoBehaviour
 
         public void Buy7()
         {
-            if (Home.score >= PriceCar[6])
+            if (Home.score >= PriceCar[6] && Car[6] == 0)
             {
                 Home.score = Home.score - PriceCar[6];
                 CarOnMain = 6;

@@ -62,8 +62,8 @@ public class HouseShop : MonoBehaviour
     {
         for (int i = 0; i < 13; i++)
         {
-            // An owned house that is still affordable shows its buy button again; only the lock is
-            // suppressed for owned houses.
+            // An affordable house shows its buy button; an owned one has its lock and button hidden
+            // below.
             if (Home.score >= PriceHouse[i])
             {
                 BuyHouse[i].SetActive(true);
@@ -73,6 +73,7 @@ public class HouseShop : MonoBehaviour
             if (House[i] == 1)
             {
                 Block[i].SetActive(false);
+                BuyHouse[i].SetActive(false);
             }
             // Only unowned, unaffordable houses get locked and lose their button.
             if ((Home.score < PriceHouse[i]) && (House[i] == 0))
@@ -159,12 +160,13 @@ public class HouseShop : MonoBehaviour
     }
 
     /// <summary>
-    /// Each BuyN charges PriceHouse[N-1], shows the house, marks it sold and sets the flag.
+    /// Each BuyN charges PriceHouse[N-1] for a house not yet owned, shows it, marks it sold and sets
+    /// the flag.
     /// </summary>
     public void Buy1()
     {
         // Checked again here since the button state from Update may be one frame old.
-        if (Home.score >= PriceHouse[0])
+        if (Home.score >= PriceHouse[0] && House[0] == 0)
         {
             Home.score = Home.score - PriceHouse[0];
             HouseOnMain = 0;
@@ -174,9 +176,12 @@ public class HouseShop : MonoBehaviour
             HouseMainIm.GetComponent<Image>().sprite = HouseMainSprite[0];
             SaleHouse[0].GetComponent<Image>().sprite = Sold;
             House[0] = 1;
-            // Only the first house moves the story to part 1; it sets the value outright, so
-            // buying it late would move a later part back.
-            Story.unlockPart = 1;
+            // Only the first house moves the story to part 1; the check keeps a later part from
+            // being moved back.
+            if (Story.unlockPart < 1)
+            {
+                Story.unlockPart = 1;
+            }
         }
     }
 
@@ -185,7 +190,7 @@ public class HouseShop : MonoBehaviour
         /// </summary>
         public void Buy2()
     {
-        if (Home.score >= PriceHouse[1])
+        if (Home.score >= PriceHouse[1] && House[1] == 0)
         {
             Home.score = Home.score - PriceHouse[1];
             HouseOnMain = 1;
@@ -200,7 +205,7 @@ public class HouseShop : MonoBehaviour
 
         public void Buy3()
     {
-        if (Home.score >= PriceHouse[2])
+        if (Home.score >= PriceHouse[2] && House[2] == 0)
         {
             Home.score = Home.score - PriceHouse[2];
             HouseOnMain = 2;
@@ -215,7 +220,7 @@ public class HouseShop : MonoBehaviour
 
         public void Buy4()
         {
-            if (Home.score >= PriceHouse[3])
+            if (Home.score >= PriceHouse[3] && House[3] == 0)
             {
                 Home.score = Home.score - PriceHouse[3];
                 HouseOnMain = 3;
@@ -230,7 +235,7 @@ public class HouseShop : MonoBehaviour
 
         public void Buy5()
         {
-            if (Home.score >= PriceHouse[4])
+            if (Home.score >= PriceHouse[4] && House[4] == 0)
             {
                 Home.score = Home.score - PriceHouse[4];
                 HouseOnMain = 4;
@@ -245,7 +250,7 @@ public class HouseShop : MonoBehaviour
 
         public void Buy6()
         {
-            if (Home.score >= PriceHouse[5])
+            if (Home.score >= PriceHouse[5] && House[5] == 0)
             {
                 Home.score = Home.score - PriceHouse[5];
                 HouseOnMain = 5;
@@ -260,7 +265,7 @@ public class HouseShop : MonoBehaviour
 
         public void Buy7()
         {
-            if (Home.score >= PriceHouse[6])
+            if (Home.score >= PriceHouse[6] && House[6] == 0)
             {
                 Home.score = Home.score - PriceHouse[6];
                 HouseOnMain = 6;
@@ -277,7 +282,7 @@ public class HouseShop : MonoBehaviour
         /// </summary>
         public void Buy8()
         {
-            if (Home.score >= PriceHouse[7])
+            if (Home.score >= PriceHouse[7] && House[7] == 0)
             {
                 Home.score = Home.score - PriceHouse[7];
                 HouseOnMain = 7;
@@ -291,7 +296,7 @@ public class HouseShop : MonoBehaviour
         }
         public void Buy9()
         {
-            if (Home.score >= PriceHouse[8])
+            if (Home.score >= PriceHouse[8] && House[8] == 0)
             {
                 Home.score = Home.score - PriceHouse[8];
                 HouseOnMain = 8;
@@ -305,7 +310,7 @@ public class HouseShop : MonoBehaviour
         }
         public void Buy10()
         {
-            if (Home.score >= PriceHouse[9])
+            if (Home.score >= PriceHouse[9] && House[9] == 0)
             {
                 Home.score = Home.score - PriceHouse[9];
                 HouseOnMain = 9;
@@ -319,7 +324,7 @@ public class HouseShop : MonoBehaviour
         }
         public void Buy11()
         {
-            if (Home.score >= PriceHouse[10])
+            if (Home.score >= PriceHouse[10] && House[10] == 0)
             {
                 Home.score = Home.score - PriceHouse[10];
                 HouseOnMain = 10;
@@ -333,7 +338,7 @@ public class HouseShop : MonoBehaviour
         }
         public void Buy12()
         {
-            if (Home.score >= PriceHouse[11])
+            if (Home.score >= PriceHouse[11] && House[11] == 0)
             {
                 Home.score = Home.score - PriceHouse[11];
                 HouseOnMain = 11;
@@ -347,7 +352,7 @@ public class HouseShop : MonoBehaviour
         }
         public void Buy13()
         {
-            if (Home.score >= PriceHouse[12])
+            if (Home.score >= PriceHouse[12] && House[12] == 0)
             {
                 Home.score = Home.score - PriceHouse[12];
                 HouseOnMain = 12;

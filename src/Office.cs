@@ -159,6 +159,7 @@ public class Office : MonoBehaviour
 
             TimeForSec1 = Time[0]; // сколько секунд ждать до прибыли
             StartCoroutine(Second1()); // запуск таймера для подсчета сумы
+            checkOffice = 1;
             // Purchased floors restart their timers on load and hide the lock overlay that covers
             // unbought floors.
             if (UnlockFloor[0] == 1)
@@ -1102,8 +1103,8 @@ public class Office : MonoBehaviour
     public TextMeshProUGUI PriceUpgrades3Text; // цена обновления 3
     private long PriceUpgrades; // цена обновления в логике
     /// <summary>
-    /// Set by Start1Floor once floor 1's timer runs. Being static, it persists across reloads of
-    /// this component.
+    /// Set by Start1Floor, or by Start from story part 6, once floor 1's timer runs. Being static, it
+    /// persists across reloads of this component.
     /// </summary>
     static public int checkOffice;
     /// <summary>

@@ -147,7 +147,7 @@ public class PDM : MonoBehaviour
         // Profit is the sum of the three costs × 222, raised by NowProcentPDM percent, in integer
         // math. Example: costs adding to 3000 at 10% give 3000*222*110/100 = 732600, shown as
         // "$732.6K".
-        if ((priceM + priceD + priceP) * 222 * (100 + Pelmseh.NowProcentPDM) / 100 < 1000)  Profit.text = "$" + (priceM + priceD + priceP)*222;
+        if ((priceM + priceD + priceP) * 222 * (100 + Pelmseh.NowProcentPDM) / 100 < 1000)  Profit.text = "$" + (priceM + priceD + priceP)*222*(100 + Pelmseh.NowProcentPDM) / 100;
         if ((priceM + priceD + priceP) * 222 * (100 + Pelmseh.NowProcentPDM) / 100 >= 1000 && (priceM + priceD + priceP) * 222 * (100 + Pelmseh.NowProcentPDM) / 100 < 1000000)
         {
             // K format: the whole thousands, then the hundreds digit as one decimal, which is

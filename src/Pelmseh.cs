@@ -43,10 +43,9 @@ public class Pelmseh : MonoBehaviour
     {
        
 
-        // Times are stored in hundredths of an hour; 125 shows as "1.25H". The remainder is not
-        // zero-padded, so 105 shows as "1.5H".
-        PDMText.text = NowPDMTime / 100 + "." + NowPDMTime % 100 + "H";
-        CompText.text = NowCompTime / 100 + "." + NowCompTime % 100 + "H";
+        // Times are stored in hundredths of an hour; 125 shows as "1.25H" and 105 as "1.05H".
+        PDMText.text = NowPDMTime / 100 + "." + (NowPDMTime % 100).ToString("00") + "H";
+        CompText.text = NowCompTime / 100 + "." + (NowCompTime % 100).ToString("00") + "H";
         PDMTextN.text = "+" + NowProcentPDM + "%";
         GameDevText.text = "+" + NowProcentGameDev + "%";
 
@@ -70,9 +69,8 @@ public class Pelmseh : MonoBehaviour
             {
                 PlusR1.SetActive(true);
             }
-            // Uses <= here while BuyTime uses >=, so at an exact match the price is shown blocked
-            // even though the purchase would go through.
-            if (Home.score <= PriceCompTime && NowCompTime != MaxTimeComp)
+            // Blocked only below the price, as BuyTime buys at an exact match.
+            if (Home.score < PriceCompTime && NowCompTime != MaxTimeComp)
             {
                 BlockPrice.SetActive(true);
             }
@@ -140,7 +138,7 @@ public class Pelmseh : MonoBehaviour
             {
                 PlusR1.SetActive(true);
             }
-            if (Home.score <= PricePDMTime && NowPDMTime != MaxTimePDM)
+            if (Home.score < PricePDMTime && NowPDMTime != MaxTimePDM)
             {
                 BlockPrice.SetActive(true);
             }
@@ -204,7 +202,7 @@ public class Pelmseh : MonoBehaviour
             {
                 PlusR1.SetActive(true);
             }
-            if (Home.score <= PriceGDProcent && NowProcentGameDev != MaxProcentGD)
+            if (Home.score < PriceGDProcent && NowProcentGameDev != MaxProcentGD)
             {
                 BlockPrice.SetActive(true);
             }
@@ -263,7 +261,7 @@ public class Pelmseh : MonoBehaviour
             {
                 PlusR1.SetActive(true);
             }
-            if (Home.score <= PricePDMProcent && NowProcentPDM != MaxProcentPDM)
+            if (Home.score < PricePDMProcent && NowProcentPDM != MaxProcentPDM)
             {
                 BlockPrice.SetActive(true);
             }

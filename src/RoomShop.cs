@@ -53,7 +53,7 @@ public class RoomShop : MonoBehaviour
         for (int i = 0; i < 6; i++)
         {
             // These three checks run in order. For an owned room, the last one never fires, so its
-            // Block stays hidden whatever the score.
+            // Block and buy button stay hidden whatever the score.
             if (Home.score >= PriceRoom[i])
             {
                 BuyRoom[i].SetActive(true);
@@ -62,6 +62,7 @@ public class RoomShop : MonoBehaviour
             if (Room[i] == 1)
             {
                 Block[i].SetActive(false);
+                BuyRoom[i].SetActive(false);
             }
             if (Home.score < PriceRoom[i] && Room[i] == 0)
             {
@@ -121,12 +122,12 @@ public class RoomShop : MonoBehaviour
     }
 
     /// <summary>
-    /// A purchase also makes the new room the one shown on the main screen. Buying is not blocked
-    /// when Room[0] is already 1.
+    /// A purchase also makes the new room the one shown on the main screen. A room already owned is
+    /// not bought again.
     /// </summary>
     public void Buy1()
     {
-        if (Home.score >= PriceRoom[0])
+        if (Home.score >= PriceRoom[0] && Room[0] == 0)
         {
             Home.score = Home.score - PriceRoom[0];
             RoomOnMain = 1;
@@ -140,7 +141,7 @@ public class RoomShop : MonoBehaviour
 
     public void Buy2()
     {
-        if (Home.score >= PriceRoom[1])
+        if (Home.score >= PriceRoom[1] && Room[1] == 0)
         {
             Home.score = Home.score - PriceRoom[1];
             RoomOnMain = 2;
@@ -153,7 +154,7 @@ public class RoomShop : MonoBehaviour
     }
     public void Buy3()
     {
-        if (Home.score >= PriceRoom[2])
+        if (Home.score >= PriceRoom[2] && Room[2] == 0)
         {
             Home.score = Home.score - PriceRoom[2];
             RoomOnMain = 3;
@@ -167,7 +168,7 @@ public class RoomShop : MonoBehaviour
 
     public void Buy4()
     {
-        if (Home.score >= PriceRoom[3])
+        if (Home.score >= PriceRoom[3] && Room[3] == 0)
         {
             Home.score = Home.score - PriceRoom[3];
             RoomOnMain = 4;
@@ -181,7 +182,7 @@ public class RoomShop : MonoBehaviour
 
     public void Buy5()
     {
-        if (Home.score >= PriceRoom[4])
+        if (Home.score >= PriceRoom[4] && Room[4] == 0)
         {
             Home.score = Home.score - PriceRoom[4];
             RoomOnMain = 5;
@@ -194,7 +195,7 @@ public class RoomShop : MonoBehaviour
     }
     public void Buy6()
     {
-        if (Home.score >= PriceRoom[5])
+        if (Home.score >= PriceRoom[5] && Room[5] == 0)
         {
             Home.score = Home.score - PriceRoom[5];
             RoomOnMain = 6;

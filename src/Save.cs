@@ -641,14 +641,14 @@ public class Save1 : MonoBehaviour
             {
                 sv.UnlockFloor[i] = Office.UnlockFloor[i];
             }
-            // Each part is read from DateTime.Now separately. A save made right across a minute or
-            // day boundary can mix values from two different moments.
-            sv.date[0] = DateTime.Now.Year;
-            sv.date[1] = DateTime.Now.Month;
-            sv.date[2] = DateTime.Now.Day;
-            sv.date[3] = DateTime.Now.Hour;
-            sv.date[4] = DateTime.Now.Minute;
-            sv.date[5] = DateTime.Now.Second;
+            // All parts come from one reading of the clock, so they name a single moment.
+            DateTime now = DateTime.Now;
+            sv.date[0] = now.Year;
+            sv.date[1] = now.Month;
+            sv.date[2] = now.Day;
+            sv.date[3] = now.Hour;
+            sv.date[4] = now.Minute;
+            sv.date[5] = now.Second;
 
 
             // PlayerPrefs writes to disk on its own schedule unless PlayerPrefs.Save is called, so

@@ -57,11 +57,11 @@ public class Story : MonoBehaviour
     }
     public void BuyCompany()
     {
-        if (Home.score >= 30000000)
+        if (Home.score >= 30000000 && unlockPart < 6)
         {
             Home.score =Home.score - 30000000;
             // Buying the company jumps straight to chapter 6, even if the current chapter is
-            // lower.
+            // lower; from chapter 6 on the company is owned and not sold again.
             unlockPart = 6;
         }
     }

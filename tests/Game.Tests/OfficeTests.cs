@@ -37,13 +37,14 @@ public class OfficeTests
     }
 
     [Fact]
-    public void OwnedFloorsRestartTheirTimersOnTheNextStart()
+    public void OwnedFloorsRestartTheirTimersOnTheNextStartAndFloorOneRunsOnce()
     {
         Engine game = NewGame.Start();
         Story.unlockPart = 6;
         Office.UnlockFloor[0] = 1;
         game.Pause(true);
         Engine next = Player.Load();
+        next.Find<Office>().Start1Floor();
         long before = Home.score;
         next.Wait(20);
         Assert.Equal(before + 10 * 10 + 10000, Home.score);

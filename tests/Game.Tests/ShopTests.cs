@@ -21,6 +21,11 @@ public class ShopTests
         Assert.True(shop.HouseMain.activeSelf);
         Assert.Same(shop.Sold, shop.SaleHouse[0].sprite);
         Assert.False(shop.Block[0].activeSelf);
+        Home.score = 100;
+        game.Frame(0);
+        Assert.False(shop.BuyHouse[0].activeSelf);
+        shop.Buy1();
+        Assert.Equal(100, Home.score);
         shop.Select3();
         Assert.Equal(2, HouseShop.HouseOnMain);
         Assert.Same(shop.HouseMainSprite[2], shop.HouseMainIm.sprite);
@@ -52,6 +57,11 @@ public class ShopTests
         Assert.True(shop.CarMain.activeSelf);
         Assert.False(shop.Block[0].activeSelf);
         Assert.True(shop.Block[1].activeSelf);
+        Home.score = 199000;
+        game.Frame(0);
+        Assert.False(shop.BuyCar[0].activeSelf);
+        shop.Buy1();
+        Assert.Equal(199000, Home.score);
         shop.Select7();
         Assert.Same(shop.CarMainSprite[6], shop.CarMainIm.sprite);
 
@@ -77,6 +87,11 @@ public class ShopTests
         Assert.Same(shop.RoomMainSprite[1], shop.RoomMainIm.sprite);
         Assert.True(shop.FinishRoom[0].activeSelf);
         Assert.False(shop.Block[0].activeSelf);
+        Home.score = 799000;
+        game.Frame(0);
+        Assert.False(shop.BuyRoom[0].activeSelf);
+        shop.Buy1();
+        Assert.Equal(799000, Home.score);
         shop.Select0();
         Assert.Same(shop.RoomMainSprite[0], shop.RoomMainIm.sprite);
 

@@ -32,13 +32,18 @@ public class StoryTests
     }
 
     [Fact]
-    public void CompanyIsNotSoldBelowItsPrice()
+    public void CompanyIsNotSoldBelowItsPriceNorOnceOwned()
     {
         Engine game = NewGame.Start();
         Home.score = 29999999;
         game.Find<Story>().BuyCompany();
         Assert.Equal(29999999, Home.score);
         Assert.Equal(0, Story.unlockPart);
+        Home.score = 30000000;
+        Story.unlockPart = 8;
+        game.Find<Story>().BuyCompany();
+        Assert.Equal(30000000, Home.score);
+        Assert.Equal(8, Story.unlockPart);
     }
 
     [Fact]
@@ -68,6 +73,8 @@ public class StoryTests
         GameDev.CreationGame = 10;
         PDM.CreationGamePDM = 5;
         Office.UnlockFloor = new[] { 1, 1, 1, 1 };
+        Home.score = 100;
+        game.Find<HouseShop>().Buy1();
         game.Frame(0);
         Assert.Equal(8, Story.unlockPart);
     }

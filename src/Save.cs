@@ -308,11 +308,11 @@ public class Save1 : MonoBehaviour
             sv.MaxTimePDM = 50;
 
             // Base profit for each of the five office tiers, rising from 10 to 2,000,000.
-            sv.profit1 = (long)10;
-            sv.profit2 = (long)10000;
-            sv.profit3 = (long)100000;
-            sv.profit4 = (long)500000;
-            sv.profit5 = (long)2000000;
+            sv.profit1 = 10;
+            sv.profit2 = 10000;
+            sv.profit3 = 100000;
+            sv.profit4 = 500000;
+            sv.profit5 = 2000000;
 
             sv.Time[0] = 2;
             sv.Time[1] = 20;
@@ -320,36 +320,36 @@ public class Save1 : MonoBehaviour
             sv.Time[3] = 120;
             sv.Time[4] = 240;
             sv.nrj = 100;
-            sv.da = (long)10;
-            sv.hp = (long)100;
+            sv.da = 10;
+            sv.hp = 100;
 
-            sv.pS = (int)9;
-            sv.dS = (int)9;
-            sv.mS = (int)9;
+            sv.pS = 9;
+            sv.dS = 9;
+            sv.mS = 9;
 
-            sv.pget = (int)1;
-            sv.dget = (int)1;
-            sv.mget = (int)1;
-            sv.wascreatedcheck = (int)0;
+            sv.pget = 1;
+            sv.dget = 1;
+            sv.mget = 1;
+            sv.wascreatedcheck = 0;
 
-            sv.priceP = (int)500;
-            sv.priceD = (int)505;
-            sv.priceM = (int)510;
+            sv.priceP = 500;
+            sv.priceD = 505;
+            sv.priceM = 510;
 
             // -1 means no house is chosen yet. The room starts at slot 0.
             sv.HouseOnMain = -1;
-            sv.hpenemy1 = (long)10000000;
-            sv.hpenemy2 = (long)50000000;
+            sv.hpenemy1 = 10000000;
+            sv.hpenemy2 = 50000000;
 
 
             sv.CarOnMain = -1;
             sv.RoomOnMain = 0;
-            sv.BookPrice = (long)250;
+            sv.BookPrice = 250;
             // Starting money. It is enough for the first book, which costs 250.
-            sv.score = (long)101;
-            sv.CoursePrice = (long)650;
+            sv.score = 101;
+            sv.CoursePrice = 650;
 
-            sv.ProfPrice = (long)1000;
+            sv.ProfPrice = 1000;
             // A new game starts clickCreation at 100 and leaves the other GameDev counters at 0.
             sv.clickCreation = 100;
 

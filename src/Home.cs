@@ -16,7 +16,7 @@ public class Home : MonoBehaviour
         if (score >= 999999999999999) {
             score = 999999999999999;
         }
-        ScoreForLenght = score; ;
+        ScoreForLenght = score;
         // Splits into digits from the lowest up; digits past the number's length become 0, so 1234
         // shows as 000.000.000.001.234$.
         for (int i = 0; i < 15; i++)

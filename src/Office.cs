@@ -348,23 +348,23 @@ public class Office : MonoBehaviour
             {
                 xProfit[0] = 1;
             }
-            if (Office.Worker[i] == 1)
+            if (Worker[i] == 1)
             {
                 xProfit[0] += 0.05f;
             }
-            if (Office.Worker[i] == 2)
+            if (Worker[i] == 2)
             {
                 xProfit[0] += 0.1f;
             }
-            if (Office.Worker[i] == 3)
+            if (Worker[i] == 3)
             {
                 xProfit[0] += 0.15f;
             }
-            if (Office.Worker[i] == 4)
+            if (Worker[i] == 4)
             {
                 xProfit[0] += 0.25f;
             }
-            if ((i == 4))
+            if (i == 4)
             {
                 xProfit[0] += UpgradesProfit[0] / 100f;
             }
@@ -375,23 +375,23 @@ public class Office : MonoBehaviour
             {
                 xProfit[1] = 1;
             }
-            if (Office.Worker[i] == 1)
+            if (Worker[i] == 1)
             {
                 xProfit[1] += 0.05f;
             }
-            if (Office.Worker[i] == 2)
+            if (Worker[i] == 2)
             {
                 xProfit[1] += 0.1f;
             }
-            if (Office.Worker[i] == 3)
+            if (Worker[i] == 3)
             {
                 xProfit[1] += 0.15f;
             }
-            if (Office.Worker[i] == 4)
+            if (Worker[i] == 4)
             {
                 xProfit[1] += 0.25f;
             }
-            if ((i == 9))
+            if (i == 9)
             {
                 xProfit[1] += UpgradesProfit[1] / 100f;
             }
@@ -402,23 +402,23 @@ public class Office : MonoBehaviour
             {
                 xProfit[2] = 1;
             }
-            if (Office.Worker[i] == 1)
+            if (Worker[i] == 1)
             {
                 xProfit[2] += 0.05f;
             }
-            if (Office.Worker[i] == 2)
+            if (Worker[i] == 2)
             {
                 xProfit[2] += 0.1f;
             }
-            if (Office.Worker[i] == 3)
+            if (Worker[i] == 3)
             {
                 xProfit[2] += 0.15f;
             }
-            if (Office.Worker[i] == 4)
+            if (Worker[i] == 4)
             {
                 xProfit[2] += 0.25f;
             }
-            if ((i == 14))
+            if (i == 14)
             {
                 xProfit[2] += UpgradesProfit[2] / 100f;
             }
@@ -429,23 +429,23 @@ public class Office : MonoBehaviour
             {
                 xProfit[3] = 1;
             }
-            if (Office.Worker[i] == 1)
+            if (Worker[i] == 1)
             {
                 xProfit[3] += 0.05f;
             }
-            if (Office.Worker[i] == 2)
+            if (Worker[i] == 2)
             {
                 xProfit[3] += 0.1f;
             }
-            if (Office.Worker[i] == 3)
+            if (Worker[i] == 3)
             {
                 xProfit[3] += 0.15f;
             }
-            if (Office.Worker[i] == 4)
+            if (Worker[i] == 4)
             {
                 xProfit[3] += 0.25f;
             }
-            if ((i == 19))
+            if (i == 19)
             {
                 xProfit[3] += UpgradesProfit[3] / 100f;
             }
@@ -456,23 +456,23 @@ public class Office : MonoBehaviour
             {
                 xProfit[4] = 1;
             }
-            if (Office.Worker[i] == 1)
+            if (Worker[i] == 1)
             {
                 xProfit[4] += 0.05f;
             }
-            if (Office.Worker[i] == 2)
+            if (Worker[i] == 2)
             {
                 xProfit[4] += 0.1f;
             }
-            if (Office.Worker[i] == 3)
+            if (Worker[i] == 3)
             {
                 xProfit[4] += 0.15f;
             }
-            if (Office.Worker[i] == 4)
+            if (Worker[i] == 4)
             {
                 xProfit[4] += 0.25f;
             }
-            if ((i == 24))
+            if (i == 24)
             {
                 xProfit[4] += UpgradesProfit[4] / 100f;
             }

@@ -13,7 +13,7 @@ public class Pelmseh : MonoBehaviour
     public GameObject MainNinja;
     public GameObject MainPan;
     public GameObject R;
-    public TMPro.TextMeshProUGUI MaxTimeText;
+    public TextMeshProUGUI MaxTimeText;
     public TextMeshProUGUI BoxTimeText;
     public TextMeshProUGUI PriceText;
     public TextMeshProUGUI CompText;

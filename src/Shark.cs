@@ -334,7 +334,7 @@ public class Shark : MonoBehaviour
     {
         // Range(1, 70) on integers excludes 70, so a counterattack happens with a chance of 1 in
         // 69; otherwise the player hits for da.
-        rand = UnityEngine.Random.Range(1, 70); ;
+        rand = UnityEngine.Random.Range(1, 70);
         if(rand == 5)
         {
             if (hp < 1000)
@@ -375,7 +375,7 @@ public class Shark : MonoBehaviour
     {
 
         // Range(1, 30) gives a 1 in 29 chance of being hit.
-        rand = UnityEngine.Random.Range(1, 30); ;
+        rand = UnityEngine.Random.Range(1, 30);
         if (rand == 5)
         {
             if (hp < 1000)

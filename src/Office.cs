@@ -69,7 +69,7 @@ public class Office : MonoBehaviour
     /// Records which rewarded-ad purchase is pending (1 profit, 2 sale, 3 chance, 4 worker, 5
     /// time). HandleShowResult reads it when the video ends.
     /// </summary>
-    private int r; // Для того что бы исс было условием для награды
+    private int pendingReward; // Для того что бы исс было условием для награды
     private int plus1; // к сколько к прибыли прибавлять
     private int plus2; // к сколько к прибыли прибавлять
     private int plus3; // к сколько к прибыли прибавлять
@@ -1665,7 +1665,7 @@ public class Office : MonoBehaviour
     /// </summary>
     public void BuyUpgradeProfitR()
     {
-        r = 1;
+        pendingReward = 1;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -1674,7 +1674,7 @@ public class Office : MonoBehaviour
     }
     public void BuyUpgradeSaleR()
     {
-        r = 2;
+        pendingReward = 2;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -1683,7 +1683,7 @@ public class Office : MonoBehaviour
     }
     public void BuyUpgradeChanceR()
     {
-        r = 3;
+        pendingReward = 3;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -1849,7 +1849,7 @@ public class Office : MonoBehaviour
     }
     public void BuyWorkerR()
     {
-        r = 4;
+        pendingReward = 4;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -1935,7 +1935,7 @@ public class Office : MonoBehaviour
 
     public void BuyTimeR()
     {
-        r = 5;
+        pendingReward = 5;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -2515,30 +2515,30 @@ public class Office : MonoBehaviour
         }
     }
     /// <summary>
-    /// Applies the reward picked by r to the selected floor, but only when the video finished;
-    /// skipped or failed videos grant nothing. Each reward keeps the same cap as its paid version,
-    /// but without the price.
+    /// Applies the reward picked by pendingReward to the selected floor, but only when the video
+    /// finished; skipped or failed videos grant nothing. Each reward keeps the same cap as its paid
+    /// version, but without the price.
     /// </summary>
     private void HandleShowResult(ShowResult result)
     {
         if (result == ShowResult.Finished)
         {
-            if (r == 1 && UpgradesProfit[off - 1] < 125)
+            if (pendingReward == 1 && UpgradesProfit[off - 1] < 125)
             {
                 UpgradesProfit[off - 1] += 5;
                 UpgradesProfitNow.text = "+" + UpgradesProfit[off - 1] + "%";
             }
-            if (r == 2 && UpgradesSale[off - 1] < 50)
+            if (pendingReward == 2 && UpgradesSale[off - 1] < 50)
             {
                 UpgradesSale[off - 1] += 2;
                 UpgradesSaleNow.text = "-" + UpgradesSale[off - 1] + "%";
             }
-            if (r == 3 && UpgradesChance[off - 1] < 25)
+            if (pendingReward == 3 && UpgradesChance[off - 1] < 25)
             {
                 UpgradesChance[off - 1] += 1;
                 UpgradesChanceNow.text = UpgradesChance[off - 1] + "%";
             }
-            if (r == 4)
+            if (pendingReward == 4)
             {
                 // Same odds and slot rule as BuyWorker. w is 1..99.
                 w = Random.Range(1, 100);
@@ -2598,7 +2598,7 @@ public class Office : MonoBehaviour
             }
             // The free time reward removes one second and restarts the countdown, the same as
             // BuyTime.
-            if (r == 5)
+            if (pendingReward == 5)
             {
                 if (off == 1 && Time[0] > 1)
                 {

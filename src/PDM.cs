@@ -107,7 +107,7 @@ public class PDM : MonoBehaviour
     /// shorten the P, D or M interval. 7 to 9 cut the P, D or M product cost by 15%. The last
     /// button pressed overwrites it, even when no ad was shown.
     /// </summary>
-    long r;
+    long pendingReward;
 
     public static int priceP;
     public static int priceD;
@@ -542,11 +542,11 @@ public class PDM : MonoBehaviour
 
     /// <summary>
     /// Sets the reward first so that HandleShowResult knows what to grant. If no ad is ready,
-    /// nothing is shown, but r keeps the new value.
+    /// nothing is shown, but pendingReward keeps the new value.
     /// </summary>
     public void Minus5P()
     {
-        r = 7;
+        pendingReward = 7;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -555,7 +555,7 @@ public class PDM : MonoBehaviour
     }
     public void Minus5D()
     {
-        r = 8;
+        pendingReward = 8;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -564,7 +564,7 @@ public class PDM : MonoBehaviour
     }
     public void Minus5M()
     {
-        r = 9;
+        pendingReward = 9;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -730,11 +730,11 @@ public class PDM : MonoBehaviour
     }
     
     /// <summary>
-    /// The free ad version of BuyPtime. It is granted in HandleShowResult with r = 4.
+    /// The free ad version of BuyPtime. It is granted in HandleShowResult with pendingReward = 4.
     /// </summary>
     public void BuyPtimeR()
     {
-        r = 4;
+        pendingReward = 4;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -744,7 +744,7 @@ public class PDM : MonoBehaviour
     
     public void BuyDtimeR()
     {
-        r = 5;
+        pendingReward = 5;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -754,7 +754,7 @@ public class PDM : MonoBehaviour
     
     public void BuyMtimeR()
     {
-        r = 6;
+        pendingReward = 6;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -764,7 +764,7 @@ public class PDM : MonoBehaviour
     
     public void BuyPgetR()
     {
-        r = 1;
+        pendingReward = 1;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -774,7 +774,7 @@ public class PDM : MonoBehaviour
     
     public void BuyDgetR()
     {
-        r = 2;
+        pendingReward = 2;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -784,7 +784,7 @@ public class PDM : MonoBehaviour
     
     public void BuyMgetR()
     {
-        r = 3;
+        pendingReward = 3;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions {resultCallback = HandleShowResult};
@@ -1042,7 +1042,7 @@ public class PDM : MonoBehaviour
     private void HandleShowResult (ShowResult result) {
         if (result == ShowResult.Finished) {
 
-            if (r == 1 && pget < 9)
+            if (pendingReward == 1 && pget < 9)
             {
                 pget++;
             
@@ -1072,7 +1072,7 @@ public class PDM : MonoBehaviour
                     }
                 }
             }
-            if (r == 2 && dget < 9)
+            if (pendingReward == 2 && dget < 9)
             {
                 dget++;
 
@@ -1102,7 +1102,7 @@ public class PDM : MonoBehaviour
                     }
                 }
             }
-            if (r == 3 && mget < 9)
+            if (pendingReward == 3 && mget < 9)
             {
                 mget++;
             
@@ -1133,7 +1133,7 @@ public class PDM : MonoBehaviour
                 }
             }
             
-            if (r == 4 && pS > 1)
+            if (pendingReward == 4 && pS > 1)
             {
                 pS--;
                 pSone = 0;
@@ -1165,7 +1165,7 @@ public class PDM : MonoBehaviour
                 }
             }
         
-            if (r == 5 && dS > 1)
+            if (pendingReward == 5 && dS > 1)
             {
                 dS--;
                 dSone = 0;
@@ -1198,7 +1198,7 @@ public class PDM : MonoBehaviour
             }
             
             
-            if (r == 6 && mS > 1)
+            if (pendingReward == 6 && mS > 1)
             {
                 mS--;
                 mSone = 0;
@@ -1229,17 +1229,17 @@ public class PDM : MonoBehaviour
                     }
                 }
             }
-            if (r == 7)
+            if (pendingReward == 7)
             {
                 // The cast truncates, so a 15% cut of 2499 gives 2124. Repeated ads keep lowering
                 // the cost with no lower limit in this code.
                 priceP = (int)(priceP * 0.85f);
             }
-            if (r == 8)
+            if (pendingReward == 8)
             {
                 priceD = (int)(priceD * 0.85f);
             }
-            if (r == 9)
+            if (pendingReward == 9)
             {
                 priceM = (int)(priceM * 0.85f);
             }

@@ -32,7 +32,7 @@ public class Pelmseh : MonoBehaviour
     public static int MaxTimeComp, MaxTimePDM, NowCompTime, NowPDMTime, NowProcentGameDev, NowProcentPDM;
     public static int MaxProcentGD, MaxProcentPDM;
     public static long PriceCompTime, PricePDMTime, PriceGDProcent, PricePDMProcent;
-    int r;
+    int pendingReward;
     public string storeID = "YOUR_UNITY_ADS_GAME_ID";
 
     void Start()
@@ -463,12 +463,12 @@ public class Pelmseh : MonoBehaviour
         MainNinja.SetActive(false);
     }
     /// <summary>
-    /// r records which reward the ad should give when HandleShowResult runs: 1 is a free box, 2 is
-    /// a cap raise. It is set even when no ad is ready, but then nothing is shown.
+    /// pendingReward records which reward the ad should give when HandleShowResult runs: 1 is a free
+    /// box, 2 is a cap raise. It is set even when no ad is ready, but then nothing is shown.
     /// </summary>
     public void BuyTimeR()
     {
-        r = 1;
+        pendingReward = 1;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -477,7 +477,7 @@ public class Pelmseh : MonoBehaviour
     }
     public void PlusR()
     {
-        r = 2;
+        pendingReward = 2;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -641,7 +641,7 @@ public class Pelmseh : MonoBehaviour
     {
         if (result == ShowResult.Finished)
         {
-            if (r == 1)
+            if (pendingReward == 1)
             {
                 // Same box as BuyTime but without charging, and the price does not change until
                 // Accept1.
@@ -684,7 +684,7 @@ public class Pelmseh : MonoBehaviour
                     Accept.SetActive(true);
                 }
             }
-            if (r == 2)
+            if (pendingReward == 2)
             {
                 if (shopNow == 1)
                 {

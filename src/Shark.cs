@@ -17,10 +17,10 @@ public class Shark : MonoBehaviour
     /// </summary>
     public static long hp, da, hpenemy1, hpenemy2;
     /// <summary>
-    /// r records which ad was requested (1 damage, 2 health, 3 clear an attack, 4 revive) so
-    /// HandleShowResult knows what to grant.
+    /// pendingReward records which ad was requested (1 damage, 2 health, 3 clear an attack, 4
+    /// revive) so HandleShowResult knows what to grant.
     /// </summary>
-    long rand = 0, r = 0;
+    long rand = 0, pendingReward = 0;
     public TextMeshProUGUI HP;
     public TextMeshProUGUI AcHP;
     public TextMeshProUGUI DA;
@@ -223,12 +223,12 @@ public class Shark : MonoBehaviour
 
  
     /// <summary>
-    /// r is set before the readiness check, so a failed request still overwrites the pending reward
-    /// kind.
+    /// pendingReward is set before the readiness check, so a failed request still overwrites the
+    /// pending reward kind.
     /// </summary>
     public void Damage25R()
     {
-        r = 1;
+        pendingReward = 1;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions
@@ -242,7 +242,7 @@ public class Shark : MonoBehaviour
 
     public void HP2R()
     {
-        r = 2;
+        pendingReward = 2;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions
@@ -481,7 +481,7 @@ public class Shark : MonoBehaviour
 
     public void RefYes()
     {
-        r = 3;
+        pendingReward = 3;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions
@@ -494,7 +494,7 @@ public class Shark : MonoBehaviour
     }
     public void Revive()
     {
-        r = 4;
+        pendingReward = 4;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions
@@ -539,21 +539,21 @@ public class Shark : MonoBehaviour
         // player's state may have changed while the ad played.
         if (result == ShowResult.Finished )
         {
-            if ((r == 1) && ((da + 25) <= 10000))
+            if ((pendingReward == 1) && ((da + 25) <= 10000))
             {
                 da = da + 25;
             }
-            if ((r == 2) && ((hp + 2000) <= 100000))
+            if ((pendingReward == 2) && ((hp + 2000) <= 100000))
             {
                 hp = hp + 2000;
             }
-            if(r==3)
+            if(pendingReward==3)
             {
                 Block.SetActive(false);
                 Attacked.SetActive(false);
                 ReSure.SetActive(false);
             }
-            if(r==4)
+            if(pendingReward==4)
             {
                 Block.SetActive(false);
                 Died.SetActive(false);

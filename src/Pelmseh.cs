@@ -26,7 +26,7 @@ public class Pelmseh : MonoBehaviour
     public GameObject[] BlockForShop = new GameObject[4];
 
     int comp;
-    int h;
+    int boxAmount;
     int shopNow;
     int pdm, gd, pdmn;
     public static int MaxTimeComp, MaxTimePDM, NowCompTime, NowPDMTime, NowProcentGameDev, NowProcentPDM;
@@ -487,7 +487,7 @@ public class Pelmseh : MonoBehaviour
 
     /// <summary>
     /// Pays the current price and rolls the box amount now; the value is applied only when Accept1
-    /// is pressed, so h must not change in between.
+    /// is pressed, so boxAmount must not change in between.
     /// </summary>
     public void BuyTime()
     {
@@ -496,10 +496,10 @@ public class Pelmseh : MonoBehaviour
             if (Home.score >= PriceCompTime)
             {
                 Home.score -= PriceCompTime;
-                // Random.Range with ints excludes the upper bound, so h is 10 to 19. For time this
-                // means 0.10 to 0.19 hours, which matches the "+0." prefix.
-                h = Random.Range(10, 20);
-                BoxTimeText.text = "+0." + h + "H";
+                // Random.Range with ints excludes the upper bound, so boxAmount is 10 to 19. For time
+                // this means 0.10 to 0.19 hours, which matches the "+0." prefix.
+                boxAmount = Random.Range(10, 20);
+                BoxTimeText.text = "+0." + boxAmount + "H";
                 Box.SetActive(false);
                 BoxTime.SetActive(true);
                 OpenBox.SetActive(true);
@@ -514,8 +514,8 @@ public class Pelmseh : MonoBehaviour
             if (Home.score >= PricePDMTime)
             {
                 Home.score -= PricePDMTime;
-                h = Random.Range(10, 20);
-                BoxTimeText.text = "+0." + h + "H";
+                boxAmount = Random.Range(10, 20);
+                BoxTimeText.text = "+0." + boxAmount + "H";
                 Box.SetActive(false);
                 BoxTime.SetActive(true);
                 OpenBox.SetActive(true);
@@ -531,8 +531,8 @@ public class Pelmseh : MonoBehaviour
             if (Home.score >= PriceGDProcent)
             {
                 Home.score -= PriceGDProcent;
-                h = Random.Range(10, 20);
-                BoxTimeText.text = "+" + h + "%";
+                boxAmount = Random.Range(10, 20);
+                BoxTimeText.text = "+" + boxAmount + "%";
                 Box.SetActive(false);
                 BoxTime.SetActive(true);
                 OpenBox.SetActive(true);
@@ -544,8 +544,8 @@ public class Pelmseh : MonoBehaviour
             if (Home.score >= PricePDMProcent)
             {
                 Home.score -= PricePDMProcent;
-                h = Random.Range(10, 20);
-                BoxTimeText.text = "+" + h + "%";
+                boxAmount = Random.Range(10, 20);
+                BoxTimeText.text = "+" + boxAmount + "%";
                 Box.SetActive(false);
                 BoxTime.SetActive(true);
                 OpenBox.SetActive(true);
@@ -554,8 +554,8 @@ public class Pelmseh : MonoBehaviour
         }
     }
     /// <summary>
-    /// Applies the rolled h to the selected upgrade, clamped to its cap, then raises that upgrade's
-    /// price by a fixed step. The price goes up even when the clamp cuts the gain.
+    /// Applies the rolled boxAmount to the selected upgrade, clamped to its cap, then raises that
+    /// upgrade's price by a fixed step. The price goes up even when the clamp cuts the gain.
     /// </summary>
     public void Accept1()
     {
@@ -563,9 +563,9 @@ public class Pelmseh : MonoBehaviour
         {
             // Clamp so the value lands exactly on the cap, which Update compares with == to show
             // "max".
-            if (NowCompTime + h <= MaxTimeComp)
+            if (NowCompTime + boxAmount <= MaxTimeComp)
             {
-                NowCompTime += h;
+                NowCompTime += boxAmount;
             }
             else
             {
@@ -583,9 +583,9 @@ public class Pelmseh : MonoBehaviour
 
         if (shopNow == 2)
         {
-            if (NowPDMTime + h <= MaxTimePDM)
+            if (NowPDMTime + boxAmount <= MaxTimePDM)
             {
-                NowPDMTime += h;
+                NowPDMTime += boxAmount;
             }
             else
             {
@@ -601,9 +601,9 @@ public class Pelmseh : MonoBehaviour
 
         if (shopNow == 3)
         {
-            if (NowProcentGameDev + h <= MaxProcentGD)
+            if (NowProcentGameDev + boxAmount <= MaxProcentGD)
             {
-                NowProcentGameDev += h;
+                NowProcentGameDev += boxAmount;
             }
             else
             {
@@ -618,9 +618,9 @@ public class Pelmseh : MonoBehaviour
         }
         if (shopNow == 4)
         {
-            if (NowProcentPDM + h <= MaxProcentPDM)
+            if (NowProcentPDM + boxAmount <= MaxProcentPDM)
             {
-                NowProcentPDM += h;
+                NowProcentPDM += boxAmount;
             }
             else
             {
@@ -647,8 +647,8 @@ public class Pelmseh : MonoBehaviour
                 // Accept1.
                 if (shopNow == 1)
                 {
-                    h = Random.Range(10, 20);
-                    BoxTimeText.text = "+0." + h + "H";
+                    boxAmount = Random.Range(10, 20);
+                    BoxTimeText.text = "+0." + boxAmount + "H";
                     Box.SetActive(false);
                     BoxTime.SetActive(true);
                     OpenBox.SetActive(true);
@@ -657,8 +657,8 @@ public class Pelmseh : MonoBehaviour
 
                 if (shopNow == 2)
                 {
-                    h = Random.Range(10, 20);
-                    BoxTimeText.text = "+0." + h + "H";
+                    boxAmount = Random.Range(10, 20);
+                    BoxTimeText.text = "+0." + boxAmount + "H";
                     Box.SetActive(false);
                     BoxTime.SetActive(true);
                     OpenBox.SetActive(true);
@@ -667,8 +667,8 @@ public class Pelmseh : MonoBehaviour
 
                 if (shopNow == 3)
                 {
-                    h = Random.Range(10, 20);
-                    BoxTimeText.text = "+" + h + "%";
+                    boxAmount = Random.Range(10, 20);
+                    BoxTimeText.text = "+" + boxAmount + "%";
                     Box.SetActive(false);
                     BoxTime.SetActive(true);
                     OpenBox.SetActive(true);
@@ -676,8 +676,8 @@ public class Pelmseh : MonoBehaviour
                 }
                 if (shopNow == 4)
                 {
-                    h = Random.Range(10, 20);
-                    BoxTimeText.text = "+" + h + "%";
+                    boxAmount = Random.Range(10, 20);
+                    BoxTimeText.text = "+" + boxAmount + "%";
                     Box.SetActive(false);
                     BoxTime.SetActive(true);
                     OpenBox.SetActive(true);

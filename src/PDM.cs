@@ -65,9 +65,9 @@ public class PDM : MonoBehaviour
     /// Countdown to the next P tick, run by SecondP. Setting it to 0 makes the next coroutine step
     /// pay out and restart from pS.
     /// </summary>
-    long pSone;
-    long dSone;
-    long mSone;
+    long pCountdown;
+    long dCountdown;
+    long mCountdown;
 
     /// <summary>
     /// Yield per tick for P. The valid range is 1 to 9, because PriceGet is indexed with pget - 1.
@@ -91,7 +91,7 @@ public class PDM : MonoBehaviour
     /// Open/closed toggle for the shop panel. Even means closed. Other methods reset it to 2 so
     /// that the next OpenShop opens the panel.
     /// </summary>
-    long sh;
+    long shopToggle;
     public Image timeIm;
     public Image getIm;
     public Sprite greyTime;
@@ -99,9 +99,9 @@ public class PDM : MonoBehaviour
     public Sprite greyGet;
     public Sprite whiteGet;
     /// <summary>
-    /// The same even/odd toggle as sh, used for the create panel.
+    /// The same even/odd toggle as shopToggle, used for the create panel.
     /// </summary>
-    long cr;
+    long createToggle;
     /// <summary>
     /// Records which reward the next finished ad grants. 1 to 3 raise P, D or M yield. 4 to 6
     /// shorten the P, D or M interval. 7 to 9 cut the P, D or M product cost by 15%. The last
@@ -131,9 +131,9 @@ public class PDM : MonoBehaviour
     {
         Advertisement.Initialize(storeID);
         // Seeds the countdowns so the first payout comes one full interval after load.
-        pSone = pS;
-        dSone = dS;
-        mSone = mS;
+        pCountdown = pS;
+        dCountdown = dS;
+        mCountdown = mS;
         // Ticking starts here only if the story has already unlocked this screen. Otherwise it
         // starts on the first Open.
         if (Story.unlockPart >= 4)
@@ -504,12 +504,12 @@ public class PDM : MonoBehaviour
     {
         MAIN.SetActive(false);
         shop.SetActive(false);
-        sh=2;
+        shopToggle=2;
         time.SetActive(false);
         timeIm.GetComponent<Image>().sprite = greyTime;
         getIm.GetComponent<Image>().sprite = whiteGet;
         create.SetActive(false);
-        cr=2;
+        createToggle=2;
     }
     /// <summary>
     /// Spends all three costs at once. The profit shown here is paid only later, in Accept, with
@@ -626,7 +626,7 @@ public class PDM : MonoBehaviour
             pS--;
             // Forces an immediate payout, and the countdown restarts from the new, shorter
             // interval.
-            pSone = 0;
+            pCountdown = 0;
             
             if (pS == 1)
             {
@@ -663,7 +663,7 @@ public class PDM : MonoBehaviour
         {
             Home.score -= PriceTime[9 - dS];
             dS--;
-            dSone = 0;
+            dCountdown = 0;
             
             if (dS == 1)
             {
@@ -699,7 +699,7 @@ public class PDM : MonoBehaviour
         {
             Home.score -= PriceTime[9 - mS];
             mS--;
-            mSone = 0;
+            mCountdown = 0;
             
             if (mS == 1)
             {
@@ -908,22 +908,22 @@ public class PDM : MonoBehaviour
     
     
     /// <summary>
-    /// Odd sh means the shop is open. Opening the shop closes the create panel and sets cr to 2, so
-    /// the next OpenCreate reopens it.
+    /// Odd shopToggle means the shop is open. Opening the shop closes the create panel and sets
+    /// createToggle to 2, so the next OpenCreate reopens it.
     /// </summary>
     public void OpenShop()
     {
-        if (sh % 2 == 0)
+        if (shopToggle % 2 == 0)
         {
             shop.SetActive(true);
-            sh++;
+            shopToggle++;
             create.SetActive(false);
-            cr = 2;
+            createToggle = 2;
         }
         else
         {
             shop.SetActive(false);
-            sh++;
+            shopToggle++;
             time.SetActive(false);
             timeIm.GetComponent<Image>().sprite = greyTime;
             getIm.GetComponent<Image>().sprite = whiteGet;
@@ -932,26 +932,26 @@ public class PDM : MonoBehaviour
     }
 
     /// <summary>
-    /// Opening create closes the shop and its time tab and sets sh to 2, so the two panels never
-    /// show together.
+    /// Opening create closes the shop and its time tab and sets shopToggle to 2, so the two panels
+    /// never show together.
     /// </summary>
     public void OpenCreate()
     {
-        if (cr % 2 == 0)
+        if (createToggle % 2 == 0)
         {
             create.SetActive(true);
-            cr++;
+            createToggle++;
             
             shop.SetActive(false);
             time.SetActive(false);
             timeIm.GetComponent<Image>().sprite = greyTime;
             getIm.GetComponent<Image>().sprite = whiteGet;
-            sh = 2;
+            shopToggle = 2;
         }
         else
         {
             create.SetActive(false);
-            cr++;
+            createToggle++;
         }
         
     }
@@ -983,15 +983,15 @@ public class PDM : MonoBehaviour
         {
             // Checking before the decrement is what lets a purchase set the countdown to 0 and be
             // paid on the next step.
-            if (pSone == 0)
+            if (pCountdown == 0)
             {
-                pSone = pS;
+                pCountdown = pS;
                 if (P + pget < 1000000)
                     P += pget;
             }
 
-            psText.text = pSone + "s";
-            pSone--;
+            psText.text = pCountdown + "s";
+            pCountdown--;
         
             yield return new WaitForSeconds(1);
         }
@@ -1001,15 +1001,15 @@ public class PDM : MonoBehaviour
     {
         while (true)
         {
-            if (dSone == 0)
+            if (dCountdown == 0)
             {
-                dSone = dS;
+                dCountdown = dS;
                 if (D + dget < 1000000)
                     D += dget;
             }
 
-            dsText.text = dSone + "s";
-            dSone--;
+            dsText.text = dCountdown + "s";
+            dCountdown--;
         
             yield return new WaitForSeconds(1);
         }
@@ -1019,15 +1019,15 @@ public class PDM : MonoBehaviour
     {
         while (true)
         {
-            if (mSone == 0)
+            if (mCountdown == 0)
             {
-                mSone = mS;
+                mCountdown = mS;
                 if (M + mget < 1000000)
                     M += mget;
             }
 
-            msText.text = mSone + "s";
-            mSone--;
+            msText.text = mCountdown + "s";
+            mCountdown--;
         
             yield return new WaitForSeconds(1);
         }
@@ -1136,7 +1136,7 @@ public class PDM : MonoBehaviour
             if (pendingReward == 4 && pS > 1)
             {
                 pS--;
-                pSone = 0;
+                pCountdown = 0;
             
                 if (pS == 1)
                 {
@@ -1168,7 +1168,7 @@ public class PDM : MonoBehaviour
             if (pendingReward == 5 && dS > 1)
             {
                 dS--;
-                dSone = 0;
+                dCountdown = 0;
             
                 if (dS == 1)
                 {
@@ -1201,7 +1201,7 @@ public class PDM : MonoBehaviour
             if (pendingReward == 6 && mS > 1)
             {
                 mS--;
-                mSone = 0;
+                mCountdown = 0;
             
                 if (mS == 1)
                 {

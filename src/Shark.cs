@@ -42,7 +42,7 @@ public class Shark : MonoBehaviour
     /// <summary>
     /// Toggle counters for DamP and HeP: an odd value opens the panel, an even one closes it.
     /// </summary>
-    long i1 = 1, i2 = 1;
+    long damageToggle = 1, healthToggle = 1;
 
     public GameObject[] block = new GameObject[6];
     public GameObject[] MAX = new GameObject[6];
@@ -508,27 +508,27 @@ public class Shark : MonoBehaviour
 
     public void DamP()
     {
-        if((i1%2) == 0)
+        if((damageToggle%2) == 0)
         {
-            i1++;
+            damageToggle++;
             DamPan.SetActive(false);
         }
         else
         {
-            i1++;
+            damageToggle++;
             DamPan.SetActive(true);
         }
     }
     public void HeP()
     {
-        if ((i2 % 2) == 0)
+        if ((healthToggle % 2) == 0)
         {
-            i2++;
+            healthToggle++;
             HePan.SetActive(false);
         }
         else
         {
-            i2++;
+            healthToggle++;
             HePan.SetActive(true);
         }
     }

@@ -60,7 +60,7 @@ public class Office : MonoBehaviour
     /// Selected floor, 1..5. It picks the slot range, upgrade arrays and prices for every shop
     /// action, including ad rewards that arrive later.
     /// </summary>
-    private int off = 1; // позиция офиса
+    private int floor = 1; // позиция офиса
     public GameObject[] BlockMaxUpgradeMain = new GameObject[5]; // блоки макс. обновления на главной
     public GameObject[] BlockUpgrade = new GameObject[5]; // блоки обновдения прибыли
     public Sprite[] NowSprites = new Sprite[5]; // спрайты в шопе
@@ -75,7 +75,7 @@ public class Office : MonoBehaviour
     private int plus3; // к сколько к прибыли прибавлять
     private int plus4; // к сколько к прибыли прибавлять
     private int plus5; // к сколько к прибыли прибавлять
-    private int w; // для рандомной покупки
+    private int rankRoll; // для рандомной покупки
     /// <summary>
     /// Profit multiplier per floor: 1 + rank bonuses of the floor's workers + UpgradesProfit/100.
     /// Update rebuilds it every frame.
@@ -88,12 +88,12 @@ public class Office : MonoBehaviour
     private int worker; // какого работника?
     public Image[] WorkerIm = new Image[5]; // массив работников в шопе
     public Sprite[] WorkerSprite = new Sprite[9]; // каждая картинка работника
-    private int inf; // условие для открытия и закрытия инфы работника
+    private int infoToggle; // условие для открытия и закрытия инфы работника
     /// <summary>
     /// Empty-slot count on the selected floor, rebuilt each frame in Update.
     /// </summary>
     private int checkallWorker; // сколько пустых мест для работников
-    private int chan; // шанс двойного повышения
+    private int chanceRoll; // шанс двойного повышения
     public TextMeshProUGUI lvlText1; // текст уровня
     public TextMeshProUGUI ProfitText1; // текст прибыли
     public TextMeshProUGUI PriceText1; // текст цены прокачки
@@ -267,7 +267,7 @@ public class Office : MonoBehaviour
         }
         // Caps for the selected floor are 125 profit, 50 sale and 25 chance. At a cap the price
         // shows "max" and the ad button is shown.
-        if (UpgradesProfit[off - 1] == 125) // если обновлены на макс. прибыль
+        if (UpgradesProfit[floor - 1] == 125) // если обновлены на макс. прибыль
         {
             PriceUpgrades1Text.text = "max";
             blockUpgradesPrice[0].SetActive(false); // блок цены = false
@@ -282,7 +282,7 @@ public class Office : MonoBehaviour
             RUpgrades[0].SetActive(false); // кнопка обновления = false
             BlockMaxUpgrades[0].SetActive(false); // обводка звезд макс обновления = false
         }
-        if (UpgradesSale[off - 1] == 50) // если обновлены на макс. скидку
+        if (UpgradesSale[floor - 1] == 50) // если обновлены на макс. скидку
         {
             PriceUpgrades2Text.text = "max";
             blockUpgradesPrice[1].SetActive(false); // блок цены = false
@@ -295,7 +295,7 @@ public class Office : MonoBehaviour
             RUpgrades[1].SetActive(false); // кнопка обновления = false
             BlockMaxUpgrades[1].SetActive(false); // обводка звезд макс обновления = false
         }
-        if (UpgradesChance[off - 1] == 25) // если обновлены на макс. шанс (года работы)
+        if (UpgradesChance[floor - 1] == 25) // если обновлены на макс. шанс (года работы)
         {
             PriceUpgrades3Text.text = "max";
             blockUpgradesPrice[2].SetActive(false); // блок цены = false
@@ -319,15 +319,15 @@ public class Office : MonoBehaviour
         }
         else
         {
-            if (UpgradesProfit[off - 1] < 125)
+            if (UpgradesProfit[floor - 1] < 125)
             {
                 blockUpgradesPrice[0].SetActive(true);
             }
-            if (UpgradesSale[off - 1] < 50)
+            if (UpgradesSale[floor - 1] < 50)
             {
                 blockUpgradesPrice[1].SetActive(true);
             }
-            if (UpgradesChance[off - 1] < 25)
+            if (UpgradesChance[floor - 1] < 25)
             {
                 blockUpgradesPrice[2].SetActive(true);
             }
@@ -506,38 +506,38 @@ public class Office : MonoBehaviour
                 WorkerOnOFFIm[i].GetComponent<Image>().sprite = OpenCaseWorkerSprite[3];
             }
         }
-        // Shop portraits for the selected floor only. The local index i - (off*5-5) maps the slot
-        // to 0..4, and an empty slot shows the floor's own placeholder WorkerSprite[off-1].
-        for (int i = off * 5 - 5; i < off * 5; i++)
+        // Shop portraits for the selected floor only. The local index i - (floor*5-5) maps the slot
+        // to 0..4, and an empty slot shows the floor's own placeholder WorkerSprite[floor-1].
+        for (int i = floor * 5 - 5; i < floor * 5; i++)
         {
-            if (i == off * 5 - 5)
+            if (i == floor * 5 - 5)
             {
                 checkallWorker = 0;
             }
             if (Worker[i] == 0)
             {
-                WorkerIm[i - (off * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[off - 1];
+                WorkerIm[i - (floor * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[floor - 1];
                 checkallWorker++;
             }
             if (Worker[i] == 1)
             {
-                WorkerIm[i - (off * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[5];
+                WorkerIm[i - (floor * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[5];
             }
             if (Worker[i] == 2)
             {
-                WorkerIm[i - (off * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[6];
+                WorkerIm[i - (floor * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[6];
             }
             if (Worker[i] == 3)
             {
-                WorkerIm[i - (off * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[7];
+                WorkerIm[i - (floor * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[7];
             }
             if (Worker[i] == 4)
             {
-                WorkerIm[i - (off * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[8];
+                WorkerIm[i - (floor * 5 - 5)].GetComponent<Image>().sprite = WorkerSprite[8];
             }
             // SellWorkerBlock is set on every pass, but the last pass decides. It ends up shown
             // only when the floor has no empty slot.
-            if (i == off * 5 - 1 && checkallWorker == 0)
+            if (i == floor * 5 - 1 && checkallWorker == 0)
             {
                 SellWorkerBlock.SetActive(true); // активировать блок
             }
@@ -1050,23 +1050,23 @@ public class Office : MonoBehaviour
     /// </summary>
     public void Grey() // картинка выбора офиса
     {
-        off = 1;
+        floor = 1;
     }
     public void Blue()
     {
-        off = 2;
+        floor = 2;
     }
     public void Green()
     {
-        off = 3;
+        floor = 3;
     }
     public void Orange()
     {
-        off = 4;
+        floor = 4;
     }
     public void Pink()
     {
-        off = 5;
+        floor = 5;
     }
 
     public GameObject BlockMaxTime; // блокировка покупки макс. времени
@@ -1109,13 +1109,13 @@ public class Office : MonoBehaviour
     static public int checkOffice;
     /// <summary>
     /// Opens the time shop for the selected floor. Floor 1 is always allowed. Other floors need
-    /// UnlockFloor[off - 2], and checking off == 1 first keeps that index from reaching -1.
+    /// UnlockFloor[floor - 2], and checking floor == 1 first keeps that index from reaching -1.
     /// </summary>
     public void OpenTimeShop()
     {
-        if(off == 1)
+        if(floor == 1)
         {
-            if (off == 1)
+            if (floor == 1)
             {
                 // Each payout second removed costs a fixed amount per floor: 10M, 1M, 400K, 200K
                 // and 100K for floors 1 to 5.
@@ -1123,25 +1123,25 @@ public class Office : MonoBehaviour
                 Now.GetComponent<Image>().sprite = NowSprites[0];
                 NowTime.text = Time[0] + "S";
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 PriceTime = 1000000;
                 Now.GetComponent<Image>().sprite = NowSprites[1];
                 NowTime.text = Time[1] + "S";
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 PriceTime = 400000;
                 Now.GetComponent<Image>().sprite = NowSprites[2];
                 NowTime.text = Time[2] + "S";
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 PriceTime = 200000;
                 Now.GetComponent<Image>().sprite = NowSprites[3];
                 NowTime.text = Time[3] + "S";
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 PriceTime = 100000;
                 Now.GetComponent<Image>().sprite = NowSprites[4];
@@ -1173,7 +1173,7 @@ public class Office : MonoBehaviour
                     PriceTimeText.text = "$" + PriceTime / 1000000 + "M";
                 }
             }
-            if (off == 1)
+            if (floor == 1)
             {
                 // At the minimum period the price becomes 0 and "max". Until it changes again,
                 // Update then treats this shop as affordable.
@@ -1190,7 +1190,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 if (Time[1] == 10) // если время уже макс. (10) секунд
                 {
@@ -1205,7 +1205,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 if (Time[2] == 30) // если время уже макс. (30) секунд
                 {
@@ -1220,7 +1220,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 if (Time[3] == 60) // если время уже макс. (1) минута
                 {
@@ -1235,7 +1235,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 if (Time[4] == 120) // если время уже макс. (2) минуты
                 {
@@ -1253,33 +1253,33 @@ public class Office : MonoBehaviour
             timeshop.SetActive(true); // активируем интерфейс поддержки времени
             chooseflor.SetActive(false); // деактивируем окно выбора этажа
         }
-        else if(UnlockFloor[off - 2] == 1)
+        else if(UnlockFloor[floor - 2] == 1)
         {
-            if (off == 1)
+            if (floor == 1)
             {
                 PriceTime = 10000000;
                 Now.GetComponent<Image>().sprite = NowSprites[0];
                 NowTime.text = Time[0] + "S";
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 PriceTime = 1000000;
                 Now.GetComponent<Image>().sprite = NowSprites[1];
                 NowTime.text = Time[1] + "S";
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 PriceTime = 400000;
                 Now.GetComponent<Image>().sprite = NowSprites[2];
                 NowTime.text = Time[2] + "S";
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 PriceTime = 200000;
                 Now.GetComponent<Image>().sprite = NowSprites[3];
                 NowTime.text = Time[3] + "S";
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 PriceTime = 100000;
                 Now.GetComponent<Image>().sprite = NowSprites[4];
@@ -1311,7 +1311,7 @@ public class Office : MonoBehaviour
                     PriceTimeText.text = "$" + PriceTime / 1000000 + "M";
                 }
             }
-            if (off == 1)
+            if (floor == 1)
             {
                 if (Time[0] == 1) // если время уже макс. (1) секунда
                 {
@@ -1326,7 +1326,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 if (Time[1] == 10) // если время уже макс. (10) секунд
                 {
@@ -1341,7 +1341,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 if (Time[2] == 30) // если время уже макс. (30) секунд
                 {
@@ -1356,7 +1356,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 if (Time[3] == 60) // если время уже макс. (1) минута
                 {
@@ -1371,7 +1371,7 @@ public class Office : MonoBehaviour
                     RTime.SetActive(false); // деактивируем кнопку покупки россмотреть рекламу
                 }
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 if (Time[4] == 120) // если время уже макс. (2) минуты
                 {
@@ -1396,9 +1396,9 @@ public class Office : MonoBehaviour
     /// </summary>
     public void OpenWorkerShop()
     {
-        if(off == 1)
+        if(floor == 1)
         {
-            if (off == 1)
+            if (floor == 1)
             {
                 PriceWorker = 100000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[0];
@@ -1408,7 +1408,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[0];
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 PriceWorker = 150000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[1];
@@ -1418,7 +1418,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[1];
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 PriceWorker = 200000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[2];
@@ -1428,7 +1428,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[2];
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 PriceWorker = 250000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[3];
@@ -1438,7 +1438,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[3];
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 PriceWorker = 300000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[4];
@@ -1466,9 +1466,9 @@ public class Office : MonoBehaviour
             workershop.SetActive(true);
             chooseflor1.SetActive(false); // деактивируем окно выбора этажа
         } 
-        else if (UnlockFloor[off - 2] == 1)
+        else if (UnlockFloor[floor - 2] == 1)
         {
-            if (off == 1)
+            if (floor == 1)
             {
                 PriceWorker = 100000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[0];
@@ -1478,7 +1478,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[0];
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 PriceWorker = 150000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[1];
@@ -1488,7 +1488,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[1];
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 PriceWorker = 200000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[2];
@@ -1498,7 +1498,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[2];
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 PriceWorker = 250000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[3];
@@ -1508,7 +1508,7 @@ public class Office : MonoBehaviour
                 }
                 SellWorkerBlock.GetComponent<Image>().sprite = SellWorkerBlockSprite[3];
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 PriceWorker = 300000;
                 WorkerNow.GetComponent<Image>().sprite = NowWorkerSprites[4];
@@ -1545,7 +1545,7 @@ public class Office : MonoBehaviour
         {
             BlockSell[i].SetActive(false); // выключить блок продажи
         }
-        inf = 0;
+        infoToggle = 0;
     }
     public void ExitTimeShop()
     {
@@ -1556,14 +1556,14 @@ public class Office : MonoBehaviour
         UpgradesShopPan.SetActive(false); // выключить интерфейс
     }
     /// <summary>
-    /// Opens the upgrades shop with the selected floor's price of off million (1M..5M). It also
+    /// Opens the upgrades shop with the selected floor's price, floor million (1M..5M). It also
     /// restyles the eight header images.
     /// </summary>
     public void OpenUpgradesShop()
     {
-        if(off == 1)
+        if(floor == 1)
         {
-            if (off == 1)
+            if (floor == 1)
             {
                 PriceUpgrades = 1000000;
                 for (int i = 0; i < 8; i++)
@@ -1571,7 +1571,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[0];
                 }
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 PriceUpgrades = 2000000;
                 for (int i = 0; i < 8; i++)
@@ -1579,7 +1579,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[1];
                 }
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 PriceUpgrades = 3000000;
                 for (int i = 0; i < 8; i++)
@@ -1587,7 +1587,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[2];
                 }
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 PriceUpgrades = 4000000;
                 for (int i = 0; i < 8; i++)
@@ -1595,7 +1595,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[3];
                 }
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 PriceUpgrades = 5000000;
                 for (int i = 0; i < 8; i++)
@@ -1603,15 +1603,15 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[4];
                 }
             }
-            UpgradesProfitNow.text = "+" + UpgradesProfit[off - 1] + "%";
-            UpgradesSaleNow.text = "-" + UpgradesSale[off - 1] + "%";
-            UpgradesChanceNow.text = UpgradesChance[off - 1] + "%";
+            UpgradesProfitNow.text = "+" + UpgradesProfit[floor - 1] + "%";
+            UpgradesSaleNow.text = "-" + UpgradesSale[floor - 1] + "%";
+            UpgradesChanceNow.text = UpgradesChance[floor - 1] + "%";
             UpgradesShopPan.SetActive(true);
             chooseflor2.SetActive(false);
         }
-        else if (UnlockFloor[off - 2] == 1)
+        else if (UnlockFloor[floor - 2] == 1)
         {
-            if (off == 1)
+            if (floor == 1)
             {
                 PriceUpgrades = 1000000;
                 for (int i = 0; i < 8; i++)
@@ -1619,7 +1619,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[0];
                 }
             }
-            if (off == 2)
+            if (floor == 2)
             {
                 PriceUpgrades = 2000000;
                 for (int i = 0; i < 8; i++)
@@ -1627,7 +1627,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[1];
                 }
             }
-            if (off == 3)
+            if (floor == 3)
             {
                 PriceUpgrades = 3000000;
                 for (int i = 0; i < 8; i++)
@@ -1635,7 +1635,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[2];
                 }
             }
-            if (off == 4)
+            if (floor == 4)
             {
                 PriceUpgrades = 4000000;
                 for (int i = 0; i < 8; i++)
@@ -1643,7 +1643,7 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[3];
                 }
             }
-            if (off == 5)
+            if (floor == 5)
             {
                 PriceUpgrades = 5000000;
                 for (int i = 0; i < 8; i++)
@@ -1651,9 +1651,9 @@ public class Office : MonoBehaviour
                     off123[i].GetComponent<Image>().sprite = off123Sprite[4];
                 }
             }
-            UpgradesProfitNow.text = "+" + UpgradesProfit[off - 1] + "%";
-            UpgradesSaleNow.text = "-" + UpgradesSale[off - 1] + "%";
-            UpgradesChanceNow.text = UpgradesChance[off - 1] + "%";
+            UpgradesProfitNow.text = "+" + UpgradesProfit[floor - 1] + "%";
+            UpgradesSaleNow.text = "-" + UpgradesSale[floor - 1] + "%";
+            UpgradesChanceNow.text = UpgradesChance[floor - 1] + "%";
             UpgradesShopPan.SetActive(true);
             chooseflor2.SetActive(false);
         }
@@ -1695,11 +1695,11 @@ public class Office : MonoBehaviour
     /// </summary>
     public void BuyUpgradeProfit()
     {
-        if (Home.score >= PriceUpgrades && UpgradesProfit[off - 1] < 125)
+        if (Home.score >= PriceUpgrades && UpgradesProfit[floor - 1] < 125)
         {
             Home.score -= PriceUpgrades;
-            UpgradesProfit[off - 1] += 5;
-            UpgradesProfitNow.text = "+" + UpgradesProfit[off - 1] + "%";
+            UpgradesProfit[floor - 1] += 5;
+            UpgradesProfitNow.text = "+" + UpgradesProfit[floor - 1] + "%";
         }
     }
     /// <summary>
@@ -1707,11 +1707,11 @@ public class Office : MonoBehaviour
     /// </summary>
     public void BuyUpgradeSale()
     {
-        if (Home.score >= PriceUpgrades && UpgradesSale[off - 1] < 50)
+        if (Home.score >= PriceUpgrades && UpgradesSale[floor - 1] < 50)
         {
             Home.score -= PriceUpgrades;
-            UpgradesSale[off - 1] += 2;
-            UpgradesSaleNow.text = "-" + UpgradesSale[off - 1] + "%";
+            UpgradesSale[floor - 1] += 2;
+            UpgradesSaleNow.text = "-" + UpgradesSale[floor - 1] + "%";
         }
     }
     /// <summary>
@@ -1719,11 +1719,11 @@ public class Office : MonoBehaviour
     /// </summary>
     public void BuyUpgradeChance()
     {
-        if (Home.score >= PriceUpgrades && UpgradesChance[off - 1] < 25)
+        if (Home.score >= PriceUpgrades && UpgradesChance[floor - 1] < 25)
         {
             Home.score -= PriceUpgrades;
-            UpgradesChance[off - 1] += 1;
-            UpgradesChanceNow.text = UpgradesChance[off - 1] + "%";
+            UpgradesChance[floor - 1] += 1;
+            UpgradesChanceNow.text = UpgradesChance[floor - 1] + "%";
         }
     }
     /// <summary>
@@ -1751,13 +1751,13 @@ public class Office : MonoBehaviour
         worker = 5;
     }
     /// <summary>
-    /// Toggles the info panel for the chosen slot. Slot index is (off*5 - 6) + worker, e.g. floor
-    /// 2, worker 3 gives 4 + 3 = 7. inf tracks whether the panel is open, so a second press or an
-    /// empty slot closes it.
+    /// Toggles the info panel for the chosen slot. Slot index is (floor*5 - 6) + worker, e.g. floor
+    /// 2, worker 3 gives 4 + 3 = 7. infoToggle tracks whether the panel is open, so a second press or
+    /// an empty slot closes it.
     /// </summary>
     public void OpenWorkerInfo()
     {
-        if(Worker[(off * 5 - 6) + worker] > 0 && inf % 2 == 0)
+        if(Worker[(floor * 5 - 6) + worker] > 0 && infoToggle % 2 == 0)
         {
             for (int i = 0; i < 5; i++)
             {
@@ -1766,7 +1766,7 @@ public class Office : MonoBehaviour
                 BlockSell[i].SetActive(true);
             }
             BlockSell[worker - 1].SetActive(false);
-            if (Worker[(off * 5 - 6) + worker] == 1)
+            if (Worker[(floor * 5 - 6) + worker] == 1)
             {
                 // Sale value relative to the floor's hire price: rank 1 gets 1/4, rank 2 gets 1x,
                 // rank 3 gets 2x and rank 4 gets 4x. On floor 1, rank 1 sells for 100000 / 4 =
@@ -1775,19 +1775,19 @@ public class Office : MonoBehaviour
                 InfoWorker.GetComponent<Image>().sprite = InfoWorkeSprite[0];
                 ColourWorker.GetComponent<Image>().sprite = InfoWorkeSprite[4];
             }
-            if (Worker[(off * 5 - 6) + worker] == 2)
+            if (Worker[(floor * 5 - 6) + worker] == 2)
             {
                 PriceSell = PriceWorker;
                 InfoWorker.GetComponent<Image>().sprite = InfoWorkeSprite[1];
                 ColourWorker.GetComponent<Image>().sprite = InfoWorkeSprite[5];
             }
-            if (Worker[(off * 5 - 6) + worker] == 3)
+            if (Worker[(floor * 5 - 6) + worker] == 3)
             {
                 PriceSell = PriceWorker * 2;
                 InfoWorker.GetComponent<Image>().sprite = InfoWorkeSprite[2];
                 ColourWorker.GetComponent<Image>().sprite = InfoWorkeSprite[6];
             }
-            if (Worker[(off * 5 - 6) + worker] == 4)
+            if (Worker[(floor * 5 - 6) + worker] == 4)
             {
                 PriceSell = PriceWorker * 4;
                 InfoWorker.GetComponent<Image>().sprite = InfoWorkeSprite[3];
@@ -1820,7 +1820,7 @@ public class Office : MonoBehaviour
                 }
             }
             infoWorkerPan.SetActive(true);
-            inf = 1;
+            infoToggle = 1;
         }
         else
         {
@@ -1828,7 +1828,7 @@ public class Office : MonoBehaviour
             for (int i = 0; i < 5; i++)
             {
                 BlockSell[i].SetActive(false);
-                inf = 0;
+                infoToggle = 0;
             }
         }
     }
@@ -1839,13 +1839,13 @@ public class Office : MonoBehaviour
     public void SellWorker()
     {
         Home.score += PriceSell;
-        Worker[(off * 5 - 6) + worker] = 0;
+        Worker[(floor * 5 - 6) + worker] = 0;
         infoWorkerPan.SetActive(false);
         for (int i = 0; i < 5; i++)
         {
             BlockSell[i].SetActive(false);
         }
-        inf = 0;
+        infoToggle = 0;
     }
     public void BuyWorkerR()
     {
@@ -1866,12 +1866,12 @@ public class Office : MonoBehaviour
         if (Home.score >= PriceWorker)
         {
             Home.score -= PriceWorker;
-            // Random.Range with ints excludes the upper bound, so w is 1..99. Rank odds: 1 is
+            // Random.Range with ints excludes the upper bound, so rankRoll is 1..99. Rank odds: 1 is
             // 70/99, 2 is 15/99, 3 is 10/99 and 4 is 4/99.
-            w = Random.Range(1, 100);
-            if (w <= 70)
+            rankRoll = Random.Range(1, 100);
+            if (rankRoll <= 70)
             {
-                for (int i = off * 5 - 5; i < off * 5; i++)
+                for (int i = floor * 5 - 5; i < floor * 5; i++)
                 {
                     if (Worker[i] == 0)
                     {
@@ -1881,9 +1881,9 @@ public class Office : MonoBehaviour
                 }
                 OpenCaseWorkerIm.GetComponent<Image>().sprite = OpenCaseWorkerSprite[0];
             }
-            if (w > 70 && w <= 85)
+            if (rankRoll > 70 && rankRoll <= 85)
             {
-                for (int i = off * 5 - 5; i < off * 5; i++)
+                for (int i = floor * 5 - 5; i < floor * 5; i++)
                 {
                     if (Worker[i] == 0)
                     {
@@ -1893,9 +1893,9 @@ public class Office : MonoBehaviour
                 }
                 OpenCaseWorkerIm.GetComponent<Image>().sprite = OpenCaseWorkerSprite[1];
             }
-            if (w > 85 && w <= 95)
+            if (rankRoll > 85 && rankRoll <= 95)
             {
-                for (int i = off * 5 - 5; i < off * 5; i++)
+                for (int i = floor * 5 - 5; i < floor * 5; i++)
                 {
                     if (Worker[i] == 0)
                     {
@@ -1905,9 +1905,9 @@ public class Office : MonoBehaviour
                 }
                 OpenCaseWorkerIm.GetComponent<Image>().sprite = OpenCaseWorkerSprite[2];
             }
-            if (w > 95 && w <= 100)
+            if (rankRoll > 95 && rankRoll <= 100)
             {
-                for (int i = off * 5 - 5; i < off * 5; i++)
+                for (int i = floor * 5 - 5; i < floor * 5; i++)
                 {
                     if (Worker[i] == 0)
                     {
@@ -1947,7 +1947,7 @@ public class Office : MonoBehaviour
     /// </summary>
     public void BuyTime()
     {
-        if(off == 1 && Home.score >= PriceTime && Time[0] > 1)
+        if(floor == 1 && Home.score >= PriceTime && Time[0] > 1)
         {
             Home.score -= PriceTime;
             Time[0] -= 1;
@@ -1968,7 +1968,7 @@ public class Office : MonoBehaviour
             // would only apply after the current cycle.
             TimeForSec1 = Time[0];
         }
-        if (off == 2 && Home.score >= PriceTime && Time[1] > 10)
+        if (floor == 2 && Home.score >= PriceTime && Time[1] > 10)
         {
             Home.score -= PriceTime;
             Time[1] -= 1;
@@ -1987,7 +1987,7 @@ public class Office : MonoBehaviour
             }
             TimeForSec2 = Time[1];
         }
-        if (off == 3 && Home.score >= PriceTime && Time[2] > 30)
+        if (floor == 3 && Home.score >= PriceTime && Time[2] > 30)
         {
             Home.score -= PriceTime;
             Time[2] -= 1;
@@ -2007,7 +2007,7 @@ public class Office : MonoBehaviour
             }
             TimeForSec3 = Time[2];
         }
-        if (off == 4 && Home.score >= PriceTime && Time[3] > 60)
+        if (floor == 4 && Home.score >= PriceTime && Time[3] > 60)
         {
             Home.score -= PriceTime;
             Time[3] -= 1;
@@ -2026,7 +2026,7 @@ public class Office : MonoBehaviour
             }
             TimeForSec4 = Time[3];
         }
-        if (off == 5 && Home.score >= PriceTime && Time[4] > 120)
+        if (floor == 5 && Home.score >= PriceTime && Time[4] > 120)
         {
             Home.score -= PriceTime;
             Time[4] -= 1;
@@ -2055,10 +2055,10 @@ public class Office : MonoBehaviour
         if (Home.score >= (long)(profit1 * plus1 * xPrice[0]) && lvl1 < 49)
         {
             Home.score -= (long)(profit1 * plus1 * xPrice[0]);
-            // chan is 1..99, so a chance of 25 gives a 25/99 chance of two levels for one price.
-            chan = Random.Range(1, 100);
+            // chanceRoll is 1..99, so a chance of 25 gives a 25/99 chance of two levels for one price.
+            chanceRoll = Random.Range(1, 100);
             // The double step is refused at level 48 so the level cannot pass the 49 cap.
-            if (chan <= UpgradesChance[0] && lvl1 != 48)
+            if (chanceRoll <= UpgradesChance[0] && lvl1 != 48)
             {
                 if (lvl1 < 9)
                 {
@@ -2112,8 +2112,8 @@ public class Office : MonoBehaviour
         if (Home.score >= (long)(profit2 * plus2 * xPrice[1]) && lvl2 < 49)
         {
             Home.score -= (long) (profit2 * plus2 * xPrice[1]);
-            chan = Random.Range(1, 100);
-            if (chan <= UpgradesChance[1] && lvl2 != 48)
+            chanceRoll = Random.Range(1, 100);
+            if (chanceRoll <= UpgradesChance[1] && lvl2 != 48)
             {
                 if (lvl2 < 9)
                 {
@@ -2165,8 +2165,8 @@ public class Office : MonoBehaviour
         if (Home.score >= (long)(profit3 * plus3 * xPrice[2]) && lvl3 < 49)
         {
             Home.score -= (long)(profit3 * plus3 * xPrice[2]);
-            chan = Random.Range(1, 100);
-            if (chan <= UpgradesChance[2] && lvl3 != 48)
+            chanceRoll = Random.Range(1, 100);
+            if (chanceRoll <= UpgradesChance[2] && lvl3 != 48)
             {
                 if (lvl3 < 9)
                 {
@@ -2218,8 +2218,8 @@ public class Office : MonoBehaviour
         if (Home.score >= (long)(profit4 * plus4 * xPrice[3]) && lvl4 < 49)
         {
             Home.score -= (long) (profit4 * plus4 * xPrice[3]);
-            chan = Random.Range(1, 100);
-            if (chan <= UpgradesChance[3] && lvl4 != 48)
+            chanceRoll = Random.Range(1, 100);
+            if (chanceRoll <= UpgradesChance[3] && lvl4 != 48)
             {
                 if (lvl4 < 9)
                 {
@@ -2271,8 +2271,8 @@ public class Office : MonoBehaviour
         if (Home.score >= (long)(profit5 * plus5 * xPrice[4]) && lvl5 < 49)
         {
             Home.score -= (long) (profit5 * plus5 * xPrice[4]);
-            chan = Random.Range(1, 100);
-            if (chan <= UpgradesChance[4] && lvl5 != 48)
+            chanceRoll = Random.Range(1, 100);
+            if (chanceRoll <= UpgradesChance[4] && lvl5 != 48)
             {
                 if (lvl5 < 9)
                 {
@@ -2523,28 +2523,28 @@ public class Office : MonoBehaviour
     {
         if (result == ShowResult.Finished)
         {
-            if (pendingReward == 1 && UpgradesProfit[off - 1] < 125)
+            if (pendingReward == 1 && UpgradesProfit[floor - 1] < 125)
             {
-                UpgradesProfit[off - 1] += 5;
-                UpgradesProfitNow.text = "+" + UpgradesProfit[off - 1] + "%";
+                UpgradesProfit[floor - 1] += 5;
+                UpgradesProfitNow.text = "+" + UpgradesProfit[floor - 1] + "%";
             }
-            if (pendingReward == 2 && UpgradesSale[off - 1] < 50)
+            if (pendingReward == 2 && UpgradesSale[floor - 1] < 50)
             {
-                UpgradesSale[off - 1] += 2;
-                UpgradesSaleNow.text = "-" + UpgradesSale[off - 1] + "%";
+                UpgradesSale[floor - 1] += 2;
+                UpgradesSaleNow.text = "-" + UpgradesSale[floor - 1] + "%";
             }
-            if (pendingReward == 3 && UpgradesChance[off - 1] < 25)
+            if (pendingReward == 3 && UpgradesChance[floor - 1] < 25)
             {
-                UpgradesChance[off - 1] += 1;
-                UpgradesChanceNow.text = UpgradesChance[off - 1] + "%";
+                UpgradesChance[floor - 1] += 1;
+                UpgradesChanceNow.text = UpgradesChance[floor - 1] + "%";
             }
             if (pendingReward == 4)
             {
-                // Same odds and slot rule as BuyWorker. w is 1..99.
-                w = Random.Range(1, 100);
-                if (w <= 70)
+                // Same odds and slot rule as BuyWorker. rankRoll is 1..99.
+                rankRoll = Random.Range(1, 100);
+                if (rankRoll <= 70)
                 {
-                    for (int i = off * 5 - 5; i < off * 5; i++)
+                    for (int i = floor * 5 - 5; i < floor * 5; i++)
                     {
                         if (Worker[i] == 0)
                         {
@@ -2554,9 +2554,9 @@ public class Office : MonoBehaviour
                     }
                     OpenCaseWorkerIm.GetComponent<Image>().sprite = OpenCaseWorkerSprite[0];
                 }
-                if (w > 70 && w <= 85)
+                if (rankRoll > 70 && rankRoll <= 85)
                 {
-                    for (int i = off * 5 - 5; i < off * 5; i++)
+                    for (int i = floor * 5 - 5; i < floor * 5; i++)
                     {
                         if (Worker[i] == 0)
                         {
@@ -2566,9 +2566,9 @@ public class Office : MonoBehaviour
                     }
                     OpenCaseWorkerIm.GetComponent<Image>().sprite = OpenCaseWorkerSprite[1];
                 }
-                if (w > 85 && w <= 95)
+                if (rankRoll > 85 && rankRoll <= 95)
                 {
-                    for (int i = off * 5 - 5; i < off * 5; i++)
+                    for (int i = floor * 5 - 5; i < floor * 5; i++)
                     {
                         if (Worker[i] == 0)
                         {
@@ -2578,9 +2578,9 @@ public class Office : MonoBehaviour
                     }
                     OpenCaseWorkerIm.GetComponent<Image>().sprite = OpenCaseWorkerSprite[2];
                 }
-                if (w > 95 && w <= 100)
+                if (rankRoll > 95 && rankRoll <= 100)
                 {
-                    for (int i = off * 5 - 5; i < off * 5; i++)
+                    for (int i = floor * 5 - 5; i < floor * 5; i++)
                     {
                         if (Worker[i] == 0)
                         {
@@ -2600,7 +2600,7 @@ public class Office : MonoBehaviour
             // BuyTime.
             if (pendingReward == 5)
             {
-                if (off == 1 && Time[0] > 1)
+                if (floor == 1 && Time[0] > 1)
                 {
                     Time[0] -= 1;
                     NowTime.text = Time[0] + "S";
@@ -2618,7 +2618,7 @@ public class Office : MonoBehaviour
                     }
                     TimeForSec1 = Time[0];
                 }
-                if (off == 2 && Time[1] > 10)
+                if (floor == 2 && Time[1] > 10)
                 {
                     Time[1] -= 1;
                     NowTime.text = Time[1] + "S";
@@ -2636,7 +2636,7 @@ public class Office : MonoBehaviour
                     }
                     TimeForSec2 = Time[1];
                 }
-                if (off == 3 && Time[2] > 30)
+                if (floor == 3 && Time[2] > 30)
                 {
                     Time[2] -= 1;
                     NowTime.text = Time[2] + "S";
@@ -2655,7 +2655,7 @@ public class Office : MonoBehaviour
                     }
                     TimeForSec3 = Time[2];
                 }
-                if (off == 4 && Time[3] > 60)
+                if (floor == 4 && Time[3] > 60)
                 {
                     Time[3] -= 1;
                     NowTime.text = Time[3] + "S";
@@ -2673,7 +2673,7 @@ public class Office : MonoBehaviour
                     }
                     TimeForSec4 = Time[3];
                 }
-                if (off == 5 && Time[4] > 120)
+                if (floor == 5 && Time[4] > 120)
                 {
                     Time[4] -= 1;
                     NowTime.text = Time[4] + "S";

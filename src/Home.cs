@@ -7,7 +7,7 @@ using TMPro;
 public class Home : MonoBehaviour
 {
     public static long score;
-    private int[] ScoreText = new int[15];
+    private int[] ScoreDigits = new int[15];
     public TextMeshProUGUI Score;
     public static long ScoreForLenght;
     void Update()
@@ -22,13 +22,13 @@ public class Home : MonoBehaviour
         for (int i = 0; i < 15; i++)
         {
             if (ScoreForLenght > 0) {
-                ScoreText[i] = (int)(ScoreForLenght % 10);
+                ScoreDigits[i] = (int)(ScoreForLenght % 10);
                 ScoreForLenght = ScoreForLenght / 10;
             } else {
-                ScoreText[i] = 0;
+                ScoreDigits[i] = 0;
             }
         }
-        Score.text = ScoreText[14] + "" + ScoreText[13] + "" + ScoreText[12] +"." + ScoreText[11] + "" +  ScoreText[10] + "" + ScoreText[9] + "." + ScoreText[8] + "" + ScoreText[7] + "" + ScoreText[6]+ "." + ScoreText[5] + "" +  ScoreText[4] + "" + ScoreText[3] + "." + ScoreText[2] + "" +  ScoreText[1] + "" + ScoreText[0] + "$";
+        Score.text = ScoreDigits[14] + "" + ScoreDigits[13] + "" + ScoreDigits[12] +"." + ScoreDigits[11] + "" +  ScoreDigits[10] + "" + ScoreDigits[9] + "." + ScoreDigits[8] + "" + ScoreDigits[7] + "" + ScoreDigits[6]+ "." + ScoreDigits[5] + "" +  ScoreDigits[4] + "" + ScoreDigits[3] + "." + ScoreDigits[2] + "" +  ScoreDigits[1] + "" + ScoreDigits[0] + "$";
     }
 
      public void PlusMoney()
